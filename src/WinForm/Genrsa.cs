@@ -762,12 +762,15 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
         /// <param name="fichier"></param>
         private void AfficheFichier(string fichier)
         {
-            // Process.Start on a data file opens it with the program registered for its extension.
-            // A missing file only produces a message box, so report items can be clicked before
-            // any treatment without raising.
+            // Process.Start on a data file opens it with the program registered for its extension;
+            // Mono on Linux does not, so there the file is handed to xdg-open. A missing file only
+            // produces a message box, so report items can be clicked before any treatment without raising.
             if (File.Exists(fichier))
             {
-                System.Diagnostics.Process.Start(fichier);
+                if (Path.DirectorySeparatorChar == '/')
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + Path.GetFullPath(fichier) + "\"");
+                else
+                    System.Diagnostics.Process.Start(fichier);
             }
             else
             {
@@ -1176,7 +1179,6 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.btnAjoutPanierEpop.Size = new Size(144, 23);
             this.btnAjoutPanierEpop.TabIndex = 19;
             this.btnAjoutPanierEpop.Text = "Envoi e-PMSI";
-            this.btnAjoutPanierEpop.Visible = false;
             this.btnAjoutPanierEpop.Click += new EventHandler(this.btnAjoutPanierEpop_Click);
             // 
             // btnRapport
@@ -1213,7 +1215,6 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.btnExporter.Size = new Size(75, 23);
             this.btnExporter.TabIndex = 18;
             this.btnExporter.Text = "Exporter";
-            this.btnExporter.Visible = false;
             this.btnExporter.Click += new EventHandler(this.btnExporter_Click);
             // 
             // btnTraiter

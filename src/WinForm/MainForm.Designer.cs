@@ -35,6 +35,8 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.aideToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.infosSystèmeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aProposToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.manuelDutilisationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -102,7 +104,8 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             // parametrageToolStripMenuItem
             // 
             this.parametrageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.fINESSToolStripMenuItem});
+            this.fINESSToolStripMenuItem,
+            this.optionsToolStripMenuItem});
             this.parametrageToolStripMenuItem.Name = "parametrageToolStripMenuItem";
             this.parametrageToolStripMenuItem.Size = new System.Drawing.Size(86, 20);
             this.parametrageToolStripMenuItem.Text = "Paramétrage";
@@ -113,6 +116,13 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.fINESSToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.fINESSToolStripMenuItem.Text = "FINESS";
             this.fINESSToolStripMenuItem.Click += new System.EventHandler(this.fINESSToolStripMenuItem_Click);
+            // 
+            // optionsToolStripMenuItem
+            // 
+            this.optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
+            this.optionsToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.optionsToolStripMenuItem.Text = "Options e-PMSI";
+            this.optionsToolStripMenuItem.Click += new System.EventHandler(this.optionsToolStripMenuItem_Click);
             // 
             // signaturesToolStripMenuItem
             // 
@@ -156,6 +166,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             // aideToolStripMenuItem
             // 
             this.aideToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.manuelDutilisationToolStripMenuItem,
             this.infosSystèmeToolStripMenuItem,
             this.aProposToolStripMenuItem});
             this.aideToolStripMenuItem.Name = "aideToolStripMenuItem";
@@ -175,6 +186,13 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.aProposToolStripMenuItem.Size = new System.Drawing.Size(146, 22);
             this.aProposToolStripMenuItem.Text = "A propos";
             this.aProposToolStripMenuItem.Click += new System.EventHandler(this.aProposToolStripMenuItem_Click);
+            // 
+            // manuelDutilisationToolStripMenuItem
+            // 
+            this.manuelDutilisationToolStripMenuItem.Name = "manuelDutilisationToolStripMenuItem";
+            this.manuelDutilisationToolStripMenuItem.Size = new System.Drawing.Size(146, 22);
+            this.manuelDutilisationToolStripMenuItem.Text = "Manuel d'utilisation";
+            this.manuelDutilisationToolStripMenuItem.Click += new System.EventHandler(this.manuelDutilisationToolStripMenuItem_Click);
             // 
             // MainForm
             // 
@@ -216,5 +234,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
         private System.Windows.Forms.ToolStripMenuItem traitementDesActesEtConsultationsExternesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem fusionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mnuFusion;
+        private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem manuelDutilisationToolStripMenuItem;
     }
 }

@@ -297,6 +297,12 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
         }
 
 
+        private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frmOptions Form = new frmOptions();
+            Form.ShowDialog(this);
+        }
+
         private void mnuFusion_Click(object sender, EventArgs e)
         {
             string Info;

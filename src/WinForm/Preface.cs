@@ -27,7 +27,6 @@ using Quatevia.Pmsi.Lamda.Metier.Preface;
 
 
 using Quatevia.Pmsi.Lamda.Metier.Epop;
-using Quatevia.Pmsi.Lamda.Metier.Fusion;
 using Quatevia.Pmsi.Lamda.Metier.SignatureArchive;
 using Quatevia.Pmsi.Lamda.Metier;
 using Quatevia.Pmsi.Lamda.Metier.Rss;
@@ -780,14 +779,17 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
 
         /// <summary>
         /// Shared viewer for every report and log item. An existing file is opened through
-        /// Process.Start, which hands it to the program associated with its extension. A missing
-        /// file gets an information box that names the path.
+        /// Process.Start, which hands it to the program associated with its extension (xdg-open
+        /// under Mono on Linux). A missing file gets an information box that names the path.
         /// </summary>
         private void AfficheFichier(string fichier)
         {
             if (System.IO.File.Exists(fichier))
             {
-                System.Diagnostics.Process.Start(fichier);
+                if (Path.DirectorySeparatorChar == '/')
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + Path.GetFullPath(fichier) + "\"");
+                else
+                    System.Diagnostics.Process.Start(fichier);
             }
             else
             {

@@ -227,7 +227,6 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.btnAjoutPanierEpop.Size = new System.Drawing.Size(144, 23);
             this.btnAjoutPanierEpop.TabIndex = 11;
             this.btnAjoutPanierEpop.Text = "Envoi e-PMSI";
-            this.btnAjoutPanierEpop.Visible = false;
             this.btnAjoutPanierEpop.Click += new System.EventHandler(this.btnAjoutPanierEpop_Click);
             // 
             // btnRapport
@@ -264,7 +263,6 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.btnExporter.Size = new System.Drawing.Size(75, 23);
             this.btnExporter.TabIndex = 10;
             this.btnExporter.Text = "Exporter";
-            this.btnExporter.Visible = false;
             this.btnExporter.Click += new System.EventHandler(this.btnExporter_Click);
             // 
             // btnTraiter
