@@ -39,8 +39,8 @@ namespace Quatevia.Pmsi.Lamda.Metier
         public static string FicGuideUtilisation { get { return Rep.Demarrage + "GuideUtilisation.pdf"; } }
 
         /// <summary>
-        /// Reads the establishment and period settings. False, after a message, when the ini file
-        /// is missing.
+        /// Reads the establishment and period settings and builds the root of the file names from
+        /// them. False, after a message, when the ini file is missing.
         /// </summary>
         public static bool LireParametrageMoteur()
         {
@@ -56,6 +56,7 @@ namespace Quatevia.Pmsi.Lamda.Metier
             ChainePeriode = ini.Lit("Param", "Periode");
             ChaineIntitulePeriode = ini.Lit("Param", "IntitulePeriode");
             AppliConcernee = ini.Lit("Param", "AppliConcernee");
+            ChaineRacineNomTraitement = ChaineNoFiness + "." + ChaineAnnee + "." + ChainePeriode + ".";
             return true;
         }
 
@@ -78,7 +79,6 @@ namespace Quatevia.Pmsi.Lamda.Metier
         public static void InitialiserDoc()
         {
             LireParametrageMoteur();
-            ChaineRacineNomTraitement = ChaineNoFiness + "." + ChaineAnnee + "." + ChainePeriode + ".";
         }
 
         /// <summary>
@@ -90,7 +90,6 @@ namespace Quatevia.Pmsi.Lamda.Metier
             if (!LireParametrageMoteur())
                 return false;
             IniFile ini = new IniFile(FichierConfigLamda);
-            ChaineRacineNomTraitement = ChaineNoFiness + "." + ChaineAnnee + "." + ChainePeriode + ".";
             ChaineRacineNomTraitementEnvoi = ChaineNoFinessEnvoi + "." + ChaineAnnee + "." + ChainePeriode + ".";
 
             string utilisationRepDefaut = ini.Lit("Param", "UtilisationRepDefaut");
