@@ -2,35 +2,23 @@
  * Sets the establishment's FINESS number: it is written into the ini file and into
  * Moteur.ChaineNoFiness, which the main window's title and the treatments read.
  */
-using System;
 using System.Windows.Forms;
-using Quatevia.Pmsi.Commun.Ini;
 using Quatevia.Pmsi.Lamda.Metier;
 
 namespace Quatevia.Pmsi.Lamda.UI.WinForm
 {
-    public partial class Finess : Form
+    public class Finess : SaisirParametre
     {
-        public Finess()
+        public Finess() : base("Finess", "N° FINESS de l'établissement", Moteur.ChaineNoFiness)
         {
-            InitializeComponent();
         }
 
-        private void Finess_Load(object sender, EventArgs e)
+        protected override bool Valide(string valeur)
         {
-            this.tbFiness.Text = Moteur.ChaineNoFiness;
-        }
-
-        private void btValider_Click(object sender, EventArgs e)
-        {
-            if (this.tbFiness.Text.Trim().Length != 9)
-            {
-                MessageBox.Show("Le N° FINESS doit comporter 9 caractères.", "LAMDA - Paramétrage du FINESS ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            new IniFile(Moteur.FichierConfigLamda).Ecrit("Param", "Finess", this.tbFiness.Text.Trim());
-            Moteur.InitialiserDoc();
-            this.DialogResult = DialogResult.OK;
+            if (valeur.Length == 9)
+                return true;
+            MessageBox.Show("Le N° FINESS doit comporter 9 caractères.", "LAMDA - Paramétrage du FINESS ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
         }
     }
 }

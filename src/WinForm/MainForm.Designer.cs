@@ -36,6 +36,8 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.infosSystèmeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aProposToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.périodeDeTraitementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.annéeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.manuelDutilisationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -105,6 +107,8 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             // 
             this.parametrageToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fINESSToolStripMenuItem,
+            this.périodeDeTraitementToolStripMenuItem,
+            this.annéeToolStripMenuItem,
             this.optionsToolStripMenuItem});
             this.parametrageToolStripMenuItem.Name = "parametrageToolStripMenuItem";
             this.parametrageToolStripMenuItem.Size = new System.Drawing.Size(86, 20);
@@ -116,6 +120,20 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.fINESSToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.fINESSToolStripMenuItem.Text = "FINESS";
             this.fINESSToolStripMenuItem.Click += new System.EventHandler(this.fINESSToolStripMenuItem_Click);
+            // 
+            // périodeDeTraitementToolStripMenuItem
+            // 
+            this.périodeDeTraitementToolStripMenuItem.Name = "périodeDeTraitementToolStripMenuItem";
+            this.périodeDeTraitementToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.périodeDeTraitementToolStripMenuItem.Text = "Période de traitement";
+            this.périodeDeTraitementToolStripMenuItem.Click += new System.EventHandler(this.périodeDeTraitementToolStripMenuItem_Click);
+            // 
+            // annéeToolStripMenuItem
+            // 
+            this.annéeToolStripMenuItem.Name = "annéeToolStripMenuItem";
+            this.annéeToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.annéeToolStripMenuItem.Text = "Année";
+            this.annéeToolStripMenuItem.Click += new System.EventHandler(this.annéeToolStripMenuItem_Click);
             // 
             // optionsToolStripMenuItem
             // 
@@ -235,6 +253,8 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
         private System.Windows.Forms.ToolStripMenuItem fusionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mnuFusion;
         private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem périodeDeTraitementToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem annéeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem manuelDutilisationToolStripMenuItem;
     }
 }

@@ -281,6 +281,17 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             }
         }
 
+        private void périodeDeTraitementToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new SaisirParametre("Periode", "Période de traitement", Moteur.ChainePeriode).ShowDialog(this);
+            this.Text = RenseigneTitreMainForm();
+        }
+
+        private void annéeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new SaisirParametre("Annee", "Année", Moteur.ChaineAnnee).ShowDialog(this);
+            this.Text = RenseigneTitreMainForm();
+        }
 
         private void récupérerSignatureGENRSAToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -23,6 +23,8 @@ namespace Quatevia.Pmsi.Lamda.Tests
         protected readonly List<string> Messages = new List<string>();
         private Timer _fermeture;
         protected Form Principale;
+        // Fills a dialog shown by ShowDialog before it is closed.
+        protected Action<Form> Remplir;
 
         [SetUp]
         public void Preparer()
@@ -42,6 +44,7 @@ namespace Quatevia.Pmsi.Lamda.Tests
             Moteur.InitialiseRepTravailSvg();
             Moteur.InitialiserDoc();
             Messages.Clear();
+            Remplir = null;
             _fermeture = new Timer { Interval = 50 };
             _fermeture.Tick += delegate
             {
@@ -50,6 +53,8 @@ namespace Quatevia.Pmsi.Lamda.Tests
                     Messages.Add(fenetre.GetType().Name + " " + fenetre.Text + " " + string.Join(" ",
                         fenetre.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                             .Where(c => c.FieldType == typeof(string)).Select(c => c.GetValue(fenetre))));
+                    if (Remplir != null)
+                        Remplir(fenetre);
                     fenetre.Close();
                 }
             };

@@ -18,16 +18,19 @@ namespace Quatevia.Pmsi.Lamda.Tests
         }
 
         [Test]
-        public void LeFinessSaisiApparaitDansLeTitre()
+        public void LeFinessLaPeriodeEtLAnneeSaisisApparaissentDansLeTitre()
         {
-            Finess fenetre = Ouvrir<Finess>();
-            Saisir(fenetre, "tbFiness", "987654321");
-            Cliquer(fenetre, "btValider_Click");
             MainForm principale = new MainForm();
             principale.Show();
+            foreach (string[] saisie in new[] { new[] { "fINESS", "987654321" }, new[] { "périodeDeTraitement", "11" }, new[] { "année", "2016" } })
+            {
+                Remplir = fenetre => { Saisir(fenetre, "tbValeur", saisie[1]); ((Button)fenetre.Controls.Find("btValider", true)[0]).PerformClick(); };
+                Cliquer(principale, saisie[0] + "ToolStripMenuItem_Click");
+            }
 
-            StringAssert.Contains("[987654321]", principale.Text);
-            Assert.AreEqual("987654321", new IniFile(Moteur.FichierConfigLamda).Lit("Param", "Finess"));
+            StringAssert.Contains("[987654321] [M11] [2016]", principale.Text);
+            IniFile ini = new IniFile(Moteur.FichierConfigLamda);
+            CollectionAssert.AreEqual(new[] { "987654321", "11", "M11", "2016" }, new[] { "Finess", "Periode", "IntitulePeriode", "Annee" }.Select(cle => ini.Lit("Param", cle)));
             principale.Close();
         }
 
