@@ -1,8 +1,9 @@
 /*
  * Finds the application's configuration file and reads the archive folder path from its
  * CheminArchives element. Both paths are static, so every instance and caller shares them. The
- * parameterless constructor picks the file path and reads it without warning. The other
- * constructor only sets the path, so Lecture must be called afterwards to fill CheminDossSauv.
+ * parameterless constructor picks the file path and reads it, warning of an unreadable file but
+ * not of a missing one. The other constructor only sets the path, so Lecture must be called
+ * afterwards to fill CheminDossSauv.
  */
 using System.IO;
 using System.Xml;
@@ -23,7 +24,7 @@ namespace Quatevia.Pmsi.Lamda.UI.Param
         public Parametrage()
         {
            // Any exception raised while locating or reading the file stays inside this
-           // constructor, so CheminDossSauv can remain unset.
+           // constructor and is shown as a warning; CheminDossSauv can then remain unset.
            try
             {
                 // If the pathFicConf setting is missing or empty, the code falls back to a file
@@ -44,8 +45,10 @@ namespace Quatevia.Pmsi.Lamda.UI.Param
                 // its previous value.
                 Param.Parametrage.Lecture(false);
             }
-            catch
+            catch (System.Exception ex)
             {
+                string message = "Le fichier de configuration n'a pas pu être lu : " + ex.Message;
+                MessageBox.Show(message, "Lamda - Paramétrage : Gestion des paramètres", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 			
         }  

@@ -292,6 +292,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
         private void btnTraiter_Click(object sender, EventArgs e)
         {
             // Pour le compte-rendu final des traitements
+            MoteurGenrsa.BooleenTraitementOK = false;
             Moteur.BooleenTraitementReussi = false;
 
             try

@@ -502,6 +502,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
 		private void btnTraiter_Click(object sender, System.EventArgs e)
 		{
             int temps = 0; 
+            MoteurPreface.BooleenTraitementOK = false;
             Moteur.BooleenTraitementReussi = false;
 			try
 			{
@@ -658,6 +659,8 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
 						if ( Repertoire.StartsWith(Rep.Demarrage))
 						{
 							MessageBox.Show("Vous ne pouvez pas enregistrer le fichier d'export dans le dossier d'installation du logiciel", Titre, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+							sbInfo.Text = "Exportation annulée";
+							return;
 						}
                          
                         String fichier;

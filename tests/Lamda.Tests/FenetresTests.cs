@@ -48,10 +48,15 @@ namespace Quatevia.Pmsi.Lamda.Tests
                 Saisir(fenetre, "tbNomEtab", "Etablissement " + finess);
                 Cliquer(fenetre, "btAjout_Click");
             }
+            DataGridView grille = (DataGridView)fenetre.Controls.Find("dgFusion", true)[0];
+            ((CurrencyManager)fenetre.BindingContext[grille.DataSource]).Position = 1;
+            Saisir(fenetre, "tbNomEtab", "Nouveau nom");
+            Cliquer(fenetre, "btEnrgt_Click");
+            Cliquer(fenetre, "btEnrgt_Click");
             Cliquer(fenetre, "btValider_Click");
             Cliquer(fenetre, "btLancer_Click");
 
-            Assert.AreEqual(2, File.ReadAllLines(Fic.FicFusion).Length);
+            CollectionAssert.AreEqual(new[] { "111111111;Etablissement 111111111", "222222222;Nouveau nom" }, File.ReadAllLines(Fic.FicFusion, System.Text.Encoding.Default));
             FileInfo ra = FichierZip.DernierFichier(Origine, "123456789.", ".ra.zip");
             CollectionAssert.AreEquivalent(new[] { "1;01C01;a", "7;07C07;g", "8;08C08;h" }, FichierZip.LireEntrees(ra.FullName).Values.Single());
         }

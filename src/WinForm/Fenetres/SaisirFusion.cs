@@ -146,8 +146,8 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm.Fenetres
                         {
                             Etab OneEtab = new Etab();
                             // Recuperation du FINESS et du nom se trouvant dans la ligne
-                            string[] MaChaine = MaLigne.Split(';');
-                            // The line "A;B" gives Finess "A" and Nom "B". A non-empty line
+                            string[] MaChaine = MaLigne.Split(new char[] { ';' }, 2);
+                            // The line "A;B;C" gives Finess "A" and Nom "B;C". A non-empty line
                             // without a semicolon makes MaChaine[1] throw, which goes to the catch
                             // below: the rest of the file is not read, and the button states and
                             // AppliConcernee below are not set.
@@ -219,8 +219,8 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm.Fenetres
             CurrencyManager currentMgr = (CurrencyManager)BindingContext[dgFusion.DataSource];
             int position = currentMgr.Position;
             // The current row moves up one, but the replacement below still uses the saved
-            // position. Example: with row 2 selected, the manager moves to row 1 and maTable[2] is
-            // replaced.
+            // position, and the row is selected again after the refresh, so a second press
+            // replaces the same entry. Example: with row 2 selected, maTable[2] is replaced.
             if (position > 0)
             {
                 currentMgr.Position = position - 1;
@@ -239,6 +239,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm.Fenetres
                 // ArrayList raises no change notifications, so Refresh makes the bound grid
                 // re-read the list and show the new values.
                 currentMgr.Refresh();
+                currentMgr.Position = position;
             }
         }
 
@@ -367,9 +368,9 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm.Fenetres
                         // Ecriture de chaque établissement
                         foreach (Etab aaa in maTable)
                         {
-                            // A semicolon inside a name adds a field, and Fusion_Load keeps only
-                            // the second field. Example: Nom "B;C" is saved as "A;B;C" and reloads
-                            // as Nom "B".
+                            // A semicolon inside a name is kept: Fusion_Load splits at the first
+                            // semicolon only. Example: Nom "B;C" is saved as "A;B;C" and reloads
+                            // as Nom "B;C".
                             ligneFus = aaa.Finess + ";" + aaa.Nom;
                             MonFicEcr.WriteLine(ligneFus);
                         }
@@ -470,9 +471,8 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm.Fenetres
             if (dgFusion.DataSource != null)
             {
                 CurrencyManager currentMgr = (CurrencyManager)BindingContext[dgFusion.DataSource];
-                // Values are copied only when the bound list holds two or more entries; with a
-                // single entry the text boxes keep their current text.
-                if (currentMgr.Count > 1)
+                // Values are copied whenever the bound list holds an entry.
+                if (currentMgr.Count > 0)
                 {
                     int position = currentMgr.Position;
                     // Position indexes maTable directly, which works because the grid is bound to
