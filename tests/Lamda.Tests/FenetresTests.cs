@@ -51,8 +51,8 @@ namespace Quatevia.Pmsi.Lamda.Tests
             DataGridView grille = (DataGridView)fenetre.Controls.Find("dgFusion", true)[0];
             ((CurrencyManager)fenetre.BindingContext[grille.DataSource]).Position = 1;
             Saisir(fenetre, "tbNomEtab", "Nouveau nom");
-            Cliquer(fenetre, "btEnrgt_Click");
-            Cliquer(fenetre, "btEnrgt_Click");
+            Cliquer(fenetre, "btMettreAJour_Click");
+            Cliquer(fenetre, "btMettreAJour_Click");
             Cliquer(fenetre, "btValider_Click");
             Cliquer(fenetre, "btLancer_Click");
 

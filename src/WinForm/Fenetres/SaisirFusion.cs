@@ -80,7 +80,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm.Fenetres
                     Etab temp = (Etab)obj;
                     // string.CompareTo is culture-sensitive, so the saved order follows the
                     // current culture's rules rather than raw character codes.
-                    return (this.Finess).CompareTo(temp.Finess);
+                    return this.Finess.CompareTo(temp.Finess);
                 }
                 throw new ArgumentException("L'objet n'est pas un établissement.");
             }
@@ -210,9 +210,9 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm.Fenetres
 
         #region Evènements
         /// <summary>
-        /// Evènement déclenché au click du bouton d'enregistrement dans le datagrid.
+        /// Evènement déclenché au click du bouton de mise à jour de l'établissement sélectionné dans le datagrid.
         /// </summary>
-        private void btEnrgt_Click(object sender, System.EventArgs e)
+        private void btMettreAJour_Click(object sender, System.EventArgs e)
         {
             // Position is the row the binding manager treats as current, that is, the row selected
             // in the grid.
@@ -366,12 +366,12 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm.Fenetres
                     using (MonFicEcr = new System.IO.StreamWriter(Quatevia.Pmsi.Lamda.Metier.Fic.FicFusion, false, System.Text.Encoding.Default)) // Ecritures dans le fichier
                     {
                         // Ecriture de chaque établissement
-                        foreach (Etab aaa in maTable)
+                        foreach (Etab etab in maTable)
                         {
                             // A semicolon inside a name is kept: Fusion_Load splits at the first
                             // semicolon only. Example: Nom "B;C" is saved as "A;B;C" and reloads
                             // as Nom "B;C".
-                            ligneFus = aaa.Finess + ";" + aaa.Nom;
+                            ligneFus = etab.Finess + ";" + etab.Nom;
                             MonFicEcr.WriteLine(ligneFus);
                         }
                     }
@@ -614,7 +614,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm.Fenetres
             this.btMettreAJour.TabIndex = 1;
             this.btMettreAJour.Text = "Mettre à jour";
             this.btMettreAJour.UseVisualStyleBackColor = false;
-            this.btMettreAJour.Click += new System.EventHandler(this.btEnrgt_Click);
+            this.btMettreAJour.Click += new System.EventHandler(this.btMettreAJour_Click);
             // 
             // groupBox1
             // 
