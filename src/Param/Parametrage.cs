@@ -29,17 +29,16 @@ namespace Quatevia.Pmsi.Lamda.UI.Param
             {
                 // If the pathFicConf setting is missing or empty, the code falls back to a file
                 // beside the executable.
-                string cheminFichierConfigBaseDeBonheur = System.Configuration.ConfigurationSettings.AppSettings["pathFicConf"];
-                if (!string.IsNullOrEmpty(cheminFichierConfigBaseDeBonheur))
+                string cheminFichierConfigParametre = System.Configuration.ConfigurationSettings.AppSettings["pathFicConf"];
+                if (!string.IsNullOrEmpty(cheminFichierConfigParametre))
                 {
-                    _cheminFicConfig = cheminFichierConfigBaseDeBonheur;
+                    _cheminFicConfig = cheminFichierConfigParametre;
 
                 }
                 else
                 {
                     // If the executable is in C:\App, this gives C:\App\Lamda.ini.
-                    string cheminFichierConfig = Path.Combine(System.Windows.Forms.Application.StartupPath, "Lamda.ini");
-                    _cheminFicConfig = cheminFichierConfig;
+                    _cheminFicConfig = Path.Combine(System.Windows.Forms.Application.StartupPath, "Lamda.ini");
                 }
                 // Passing false means a missing file shows no warning, and the archive path keeps
                 // its previous value.
