@@ -115,7 +115,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
         private ToolStripMenuItem listeEnqSupprimésToolStripMenuItem;
         /// <summary>
         /// Red notice that AfficheAutorisation5PourCent shows only when the current establishment
-        /// is found in MoteurGenrsa.Finness5.
+        /// is found in MoteurGenrsa.Finess5.
         /// </summary>
         private Label lbl5PourCent;
 
@@ -792,7 +792,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             // The label shows only when all three hold: a FINESS number is set, the list was
             // loaded, and it contains the key. For example, an empty ChaineNoFiness hides the
             // label whatever the list holds.
-            if (Moteur.ChaineNoFiness != string.Empty && MoteurGenrsa.Finness5 != null && MoteurGenrsa.Finness5.Contains(finessGeographiqueEnCours))
+            if (Moteur.ChaineNoFiness != string.Empty && MoteurGenrsa.Finess5 != null && MoteurGenrsa.Finess5.Contains(finessGeographiqueEnCours))
             {
                 lbl5PourCent.Visible = true;
             }

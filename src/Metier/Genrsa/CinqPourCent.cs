@@ -13,11 +13,11 @@ namespace Quatevia.Pmsi.Lamda.Metier.Genrsa
 
         public static void RecupFiness()
         {
-            MoteurGenrsa.Finness5 = new List<string>();
+            MoteurGenrsa.Finess5 = new List<string>();
             if (File.Exists(FicFiness5))
                 foreach (string ligne in File.ReadAllLines(FicFiness5))
                     if (ligne.Trim().Length > 0)
-                        MoteurGenrsa.Finness5.Add(ligne.Trim());
+                        MoteurGenrsa.Finess5.Add(ligne.Trim());
         }
     }
 }

@@ -25,7 +25,7 @@ namespace Quatevia.Pmsi.Lamda.Metier.Genrsa
         public static bool BooleenTraitementOK;
         public static bool BooleenRechercheDifferencesOK;
         public static bool ArretConsolid;
-        public static List<string> Finness5;
+        public static List<string> Finess5;
 
         public static string FichierDoublonsNoRssDetail { get { return Rapports.Fichier("doublons.norss.detail"); } }
 
@@ -127,7 +127,7 @@ namespace Quatevia.Pmsi.Lamda.Metier.Genrsa
 
             // Au-delà de 5% de séjours changés, seule la liste des établissements autorisés permet la consolidation.
             if (changements * 100 > sejoursOrigine.Count * 5
-                && !Finness5.Contains(QUATEVIA.API.PP.COMMUN.MAGIC.MagicSign.MagicSign_8(Moteur.ChaineNoFiness + Moteur.ChaineAnnee)))
+                && !Finess5.Contains(QUATEVIA.API.PP.COMMUN.MAGIC.MagicSign.MagicSign_8(Moteur.ChaineNoFiness + Moteur.ChaineAnnee)))
             {
                 ArretConsolid = true;
                 return Erreur(string.Format("{0} séjours changés sur {1} : la limite de 5% de modifications est dépassée.", changements, sejoursOrigine.Count));
