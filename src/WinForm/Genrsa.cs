@@ -87,7 +87,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
         private ToolStripMenuItem listePIESupprimésToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem1;
         private ToolStripMenuItem listeFICHCOMPModifiésToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem4;
+        private ToolStripMenuItem listeSéjoursEnAnnuleRemplaceToolStripMenuItem;
         private ToolStripMenuItem mnuListeDiapNouveaux;
         private ToolStripMenuItem mnuListeDiapSupprimes;
         private GroupBox gbEtape2;
@@ -636,7 +636,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             AfficheFichier(Rapports.FicRapportAnoModifies);
         }
 
-        private void ListeSejoursEnAnnulRemplace_Click(object sender, EventArgs e)
+        private void listeSéjoursEnAnnuleRemplaceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AfficheFichier(Rapports.FicRapportRssAnnuleRemplace);
         }
@@ -993,7 +993,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.rapportFinalToolStripMenuItem = new ToolStripMenuItem();
             this.listeNouveauxSéjoursToolStripMenuItem = new ToolStripMenuItem();
             this.listeSéjoursModifiésToolStripMenuItem = new ToolStripMenuItem();
-            this.toolStripMenuItem4 = new ToolStripMenuItem();
+            this.listeSéjoursEnAnnuleRemplaceToolStripMenuItem = new ToolStripMenuItem();
             this.listeSéjoursSupprimésToolStripMenuItem = new ToolStripMenuItem();
             this.listeAnoHospModifésToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripMenuItem3 = new ToolStripSeparator();
@@ -1278,7 +1278,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
                 this.rapportFinalToolStripMenuItem,
                 this.listeNouveauxSéjoursToolStripMenuItem,
                 this.listeSéjoursModifiésToolStripMenuItem,
-                this.toolStripMenuItem4,
+                this.listeSéjoursEnAnnuleRemplaceToolStripMenuItem,
                 this.listeSéjoursSupprimésToolStripMenuItem,
                 this.listeAnoHospModifésToolStripMenuItem,
                 this.toolStripMenuItem3,
@@ -1329,12 +1329,12 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.listeSéjoursModifiésToolStripMenuItem.Text = "Liste séjours modifiés";
             this.listeSéjoursModifiésToolStripMenuItem.Click += new EventHandler(this.listeSéjoursModifiésToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem4
+            // listeSéjoursEnAnnuleRemplaceToolStripMenuItem
             // 
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Size = new Size(338, 22);
-            this.toolStripMenuItem4.Text = "Liste séjours en Annule-Remplace";
-            this.toolStripMenuItem4.Click += new EventHandler(this.ListeSejoursEnAnnulRemplace_Click);
+            this.listeSéjoursEnAnnuleRemplaceToolStripMenuItem.Name = "listeSéjoursEnAnnuleRemplaceToolStripMenuItem";
+            this.listeSéjoursEnAnnuleRemplaceToolStripMenuItem.Size = new Size(338, 22);
+            this.listeSéjoursEnAnnuleRemplaceToolStripMenuItem.Text = "Liste séjours en Annule-Remplace";
+            this.listeSéjoursEnAnnuleRemplaceToolStripMenuItem.Click += new EventHandler(this.listeSéjoursEnAnnuleRemplaceToolStripMenuItem_Click);
             // 
             // listeSéjoursSupprimésToolStripMenuItem
             // 

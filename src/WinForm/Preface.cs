@@ -79,8 +79,8 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
         private ToolStripMenuItem ActesExternesToolStripMenuItem;
         private ToolStripMenuItem ControleDesEnregistrementsDeFactureToolStripMenuItem;
         private ToolStripMenuItem ErreursSurFacturesToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem1;
-        private ToolStripMenuItem toolStripMenuItem2;
+        private ToolStripMenuItem ControleDesEnregistrementsDeFactureNouveauxToolStripMenuItem;
+        private ToolStripMenuItem ControleDesEnregistrementsDeFactureModifiesToolStripMenuItem;
         private ToolStripMenuItem rapportsToolStripMenuItem;
         private ToolStripMenuItem listeActesEtConsultationsExternesNouveauxToolStripMenuItem;
         private ToolStripMenuItem listeActesEtConsultationsExternesModifiéesToolStripMenuItem;
@@ -827,16 +827,12 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             AfficheFichier(MoteurPreface.FicFactLogComplet);
         }
 
-        /// <summary>
-        /// This item opens the control log for new bills; toolStripMenuItem2 below opens the log
-        /// for modified bills.
-        /// </summary>
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void ControleDesEnregistrementsDeFactureNouveauxToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AfficheFichier(MoteurPreface.FicFactLogNew);
         }
 
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void ControleDesEnregistrementsDeFactureModifiesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AfficheFichier(MoteurPreface.FicFactLogModif);
         }

@@ -49,8 +49,8 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.ActesExternesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ControleDesEnregistrementsDeFactureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ControleDesEnregistrementsDeFactureCompletToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.ControleDesEnregistrementsDeFactureNouveauxToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ControleDesEnregistrementsDeFactureModifiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ErreursSurFacturesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rapportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rapportFinalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -301,8 +301,8 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.ActesExternesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ControleDesEnregistrementsDeFactureToolStripMenuItem,
             this.ControleDesEnregistrementsDeFactureCompletToolStripMenuItem,
-            this.toolStripMenuItem1,
-            this.toolStripMenuItem2,
+            this.ControleDesEnregistrementsDeFactureNouveauxToolStripMenuItem,
+            this.ControleDesEnregistrementsDeFactureModifiesToolStripMenuItem,
             this.ErreursSurFacturesToolStripMenuItem});
             this.ActesExternesToolStripMenuItem.Name = "ActesExternesToolStripMenuItem";
             this.ActesExternesToolStripMenuItem.Size = new System.Drawing.Size(77, 20);
@@ -322,19 +322,19 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
             this.ControleDesEnregistrementsDeFactureCompletToolStripMenuItem.Text = "Contrôle des enregistrements de facture complet";
             this.ControleDesEnregistrementsDeFactureCompletToolStripMenuItem.Click += new System.EventHandler(this.ControleDesEnregistrementsDeFactureCompletToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // ControleDesEnregistrementsDeFactureNouveauxToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(337, 22);
-            this.toolStripMenuItem1.Text = "Contrôle des enregistrements de facture nouveaux";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.ControleDesEnregistrementsDeFactureNouveauxToolStripMenuItem.Name = "ControleDesEnregistrementsDeFactureNouveauxToolStripMenuItem";
+            this.ControleDesEnregistrementsDeFactureNouveauxToolStripMenuItem.Size = new System.Drawing.Size(337, 22);
+            this.ControleDesEnregistrementsDeFactureNouveauxToolStripMenuItem.Text = "Contrôle des enregistrements de facture nouveaux";
+            this.ControleDesEnregistrementsDeFactureNouveauxToolStripMenuItem.Click += new System.EventHandler(this.ControleDesEnregistrementsDeFactureNouveauxToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem2
+            // ControleDesEnregistrementsDeFactureModifiesToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(337, 22);
-            this.toolStripMenuItem2.Text = "Contrôle des enregistrements de facture modifiés";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.ControleDesEnregistrementsDeFactureModifiesToolStripMenuItem.Name = "ControleDesEnregistrementsDeFactureModifiesToolStripMenuItem";
+            this.ControleDesEnregistrementsDeFactureModifiesToolStripMenuItem.Size = new System.Drawing.Size(337, 22);
+            this.ControleDesEnregistrementsDeFactureModifiesToolStripMenuItem.Text = "Contrôle des enregistrements de facture modifiés";
+            this.ControleDesEnregistrementsDeFactureModifiesToolStripMenuItem.Click += new System.EventHandler(this.ControleDesEnregistrementsDeFactureModifiesToolStripMenuItem_Click);
             // 
             // ErreursSurFacturesToolStripMenuItem
             // 
