@@ -484,8 +484,8 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
 
                         // L'export ne peut se faire véritablement qu'après le traitement => possibilité de gérer la casse sur la raison sociale
                         // Il faut tenir compte du changement de N° finess géographique pour le nom du fichier à sauvegarder pour l'ajout au panier
-                        string nomExportAvecChangementFiness;
-                        string cheminExportAvecChangementFiness;
+                        string nomExport;
+                        string cheminExport;
 
                         // The archive name is the treatment root followed by "avap_rsa.zip". The
                         // root comes from ChaineRacineNomTraitementEnvoi when the FINESS number
@@ -494,17 +494,17 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
                         // folder and source file.
                         if (Moteur.ChangementNoFiness)
                         {
-                            nomExportAvecChangementFiness = Moteur.ChaineRacineNomTraitementEnvoi + "avap_rsa.zip";
-                            cheminExportAvecChangementFiness = repertoireArchive + nomExportAvecChangementFiness;
+                            nomExport = Moteur.ChaineRacineNomTraitementEnvoi + "avap_rsa.zip";
+                            cheminExport = repertoireArchive + nomExport;
                         }
                         else
                         {
-                            nomExportAvecChangementFiness = Moteur.ChaineRacineNomTraitement + "avap_rsa.zip";
-                            cheminExportAvecChangementFiness = repertoireArchive + nomExportAvecChangementFiness;
+                            nomExport = Moteur.ChaineRacineNomTraitement + "avap_rsa.zip";
+                            cheminExport = repertoireArchive + nomExport;
                         }
 
                         // Si l'archive à sauvegarder dans le panier EPOP pré-existe dans le repertoire choisi alors on informe l'utilisateur
-                        if (File.Exists(cheminExportAvecChangementFiness))
+                        if (File.Exists(cheminExport))
                         {
                             // Answering No cancels the export. Yes goes on and leaves the existing
                             // file for ExportBasket to handle.
@@ -519,7 +519,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
                         // true.
                         if (Quatevia.Pmsi.Lamda.Metier.Epop.Export.ExportBasket(repertoireArchive, MoteurGenrsa.FichierExport))
                         {
-                            MessageBox.Show("L'export a réussi et le fichier AVAP-RSA a été enregistré sous le nom " + nomExportAvecChangementFiness
+                            MessageBox.Show("L'export a réussi et le fichier AVAP-RSA a été enregistré sous le nom " + nomExport
                                                 + " dans le répertoire " + repertoireArchive, titre, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             this.sbInfo.Text = "Exportation terminée";
                         }

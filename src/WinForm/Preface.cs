@@ -452,24 +452,24 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
                     }
 
                 }
-                catch (Exception explorer)
+                catch (Exception ex)
                 {
                     // Errors from generation, the report or the report write land here; the flags
                     // keep whatever value they had reached.
                     String msg = "Une erreur s'est produite lors de la génération : ";
                     msg += Environment.NewLine + Environment.NewLine;
-                    msg += explorer.Message;
+                    msg += ex.Message;
                     String LibMsg = "Lamda - Génération automatique des fichiers nouveaux et modifiés";
                     MessageBox.Show(msg, LibMsg, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
             }
-            catch (Exception explorer)
+            catch (Exception ex)
             {
                 // Errors raised during engine setup or input checks, before generation starts.
                 String msg = "Problème dans le traitement : ";
                 msg += Environment.NewLine + Environment.NewLine;
-                msg += explorer.Message;
+                msg += ex.Message;
                 String LibMsg = "Lamda - Actes et consultations externes - Génération automatique des fichiers";
                 MessageBox.Show(msg, LibMsg, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -580,20 +580,20 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
 
                     }
 				}
-				catch (Exception explorer)
+				catch (Exception ex)
 				{
 					String msg = "Une erreur s'est produite lors du lancement du moteur de traitement : ";
 					msg += Environment.NewLine + Environment.NewLine;
-					msg += explorer.Message;
+					msg += ex.Message;
 					String LibMsg = "Lamda - Traitement des fichiers";
 					MessageBox.Show(msg, LibMsg, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
-			catch (Exception explorer)
+			catch (Exception ex)
 			{
 				String msg = "Problème dans le traitement : ";
 				msg += Environment.NewLine + Environment.NewLine;
-				msg += explorer.Message;
+				msg += ex.Message;
 				String LibMsg = "Lamda - Commande Traiter";
 				MessageBox.Show(msg, LibMsg, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
@@ -644,8 +644,7 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
 					return;
 				}
 
-				FolderBrowserDialog ExportDossier = null ;
-				ExportDossier = new FolderBrowserDialog();
+				FolderBrowserDialog ExportDossier = new FolderBrowserDialog();
 				if (MoteurPreface.BooleenTraitementOK && File.Exists(MoteurPreface.FichierExport))
 				{
 					ExportDossier.Description = "Enregistrement du fichier d'export des actes et consultations externes, indiquez le dossier où sauvegarder l'archive";
@@ -703,14 +702,14 @@ namespace Quatevia.Pmsi.Lamda.UI.WinForm
 					}
 				}
 			}
-			catch(Exception explorer)
+			catch(Exception ex)
 			{
 				// Any exception, whether from the dialogs or from ExportBasket, is reported and
 				// leaves the status as failed.
 				sbInfo.Text = "Exportation erronnée";
 				String msg = "Un problème s'est produit lors de l'export. L'erreur est la suivante : ";
 				msg += Environment.NewLine + Environment.NewLine;
-				msg += explorer.Message;
+				msg += ex.Message;
 				MessageBox.Show(msg, Titre , MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 		}
